@@ -124,4 +124,13 @@ namespace NorleRix {
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
         public string statusMsg;
     }
+
+    /// <summary>
+    /// Bits that GetConnectorCaps reports to the host.
+    /// </summary>
+    [System.Flags]
+    public enum CONNECTOR_CAPS_FLAGS {
+        
+        CC_DIALOG = 1,
+    }
 }
