@@ -62,7 +62,7 @@ namespace MJPEGEventConnector
                 return;
 
             StopTimer(_closeTimer);
-            _closeTimer = new System.Timers.Timer(Math.Max(seconds * 1000, 1)) { AutoReset = false };
+            _closeTimer = new System.Timers.Timer(seconds * 1000) { AutoReset = false };
             _closeTimer.Elapsed += (sender, e) => this.InvokeIfRequired(Close);
             _closeTimer.Start();
         }
