@@ -18,7 +18,8 @@ namespace HostExample
             connector.GetConnectorCaps(ref caps);
             Console.WriteLine("caps: " + caps);
 
-            // Calls from the reader thread run on this, the UI thread.
+            // Calls from the reader thread run on this, the UI thread, through ui.Invoke, which needs
+            // the control's window: reading Handle creates it.
             Control ui = new Control();
             IntPtr handle = ui.Handle;
             new Thread(() =>
