@@ -190,15 +190,22 @@ namespace MJPEGEventConnector
         {
             log.Debug("");
 
+            // The dialog adds and removes rows in _actionList right away; unless it closes with OK
+            // the list as it was before comes back.
+            Dictionary<string, Tuple<string, string, string>> actionList = new Dictionary<string, Tuple<string, string, string>>(_actionList);
             TfOptionsDlg dlg = new TfOptionsDlg();
-            dlg.ShowDialog();
+            if (dlg.ShowDialog() != DialogResult.OK)
+                _actionList = actionList;
         }
 
         private void ShowVideo(string number, string url)
         {
             TfVideoDlg dlg = new TfVideoDlg(number,url);
-            // Dictionary.Add throws if a window for this number is still registered, for example
-            // during its close delay.
+            // A window still registered for this number, for example during its close delay, is
+            // closed now; its FormClosed removes the entry, so the new window can be added.
+            TfVideoDlg previous;
+            if (_videoWindows.TryGetValue(number, out previous))
+                previous.Close();
             _videoWindows.Add(number, dlg);
             // Removing the entry on close lets the same number open a new window on a later call.
             dlg.FormClosed += new FormClosedEventHandler(OnVideoDlgClosed);

@@ -205,8 +205,10 @@ namespace MJPEGEventConnector
 
     private void buttonOk_Click(object sender, EventArgs e)
     {
-      // Values are written before closing. Cancel closes without calling SaveValues.
+      // Values are written before closing. Cancel closes without calling SaveValues. OK tells
+      // Class.OpenSettings to keep the rows changed in _actionList.
       SaveValues();
+      DialogResult = DialogResult.OK;
       Close();
     }
 

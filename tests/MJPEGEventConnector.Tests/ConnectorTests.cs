@@ -101,9 +101,15 @@ namespace MJPEGEventConnector.Tests
                 Assert.Equal(new[] { "bei Anruf", "200", "http://cam/b" }, Row(Find<ListView>(dlg, "listViewActions"), 0));
                 Assert.Equal("/tmp/snaps", Find<TextBox>(dlg, "textBoxScreenshotPath").Text);
                 Find<TextBox>(dlg, "textBoxScreenshotPath").Text = "/elsewhere";
+                // Rows added or removed before Cancel leave the calls' numbers as saved.
+                Find<TextBox>(dlg, "textBoxTriggerNumber").Text = "300";
+                Find<Button>(dlg, "buttonAdd").PerformClick();
+                Find<ListView>(dlg, "listViewActions").Items[0].Selected = true;
+                Find<Button>(dlg, "buttonRemove").PerformClick();
                 Find<Button>(dlg, "buttonCancel").PerformClick();
             });
             Assert.Equal("/tmp/snaps", Saved("snapshotPath"));
+            Assert.Equal(new[] { "200" }, Class._actionList.Keys);
         }
 
         [Fact]
@@ -171,6 +177,12 @@ namespace MJPEGEventConnector.Tests
             Assert.InRange(watch.ElapsedMilliseconds, 900, 10000);
 
             connector.OnIncomingCall(Call("100"));
+            Assert.True(Class._videoWindows["100"].Visible);
+
+            // A new call within the close delay gets a window that the old delay does not close.
+            connector.OnClearedCallCall(Call("100"));
+            connector.OnIncomingCall(Call("100"));
+            Assert.False(Pump(() => !Class._videoWindows.ContainsKey("100"), 2000));
             Assert.True(Class._videoWindows["100"].Visible);
         }
 
