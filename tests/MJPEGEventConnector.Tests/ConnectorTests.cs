@@ -102,10 +102,14 @@ namespace MJPEGEventConnector.Tests
                 Assert.Equal("/tmp/snaps", Find<TextBox>(dlg, "textBoxScreenshotPath").Text);
                 Find<TextBox>(dlg, "textBoxScreenshotPath").Text = "/elsewhere";
                 // Rows added or removed before Cancel leave the calls' numbers as saved.
+                Find<ComboBox>(dlg, "comboBoxVideoTrigger").SelectedIndex = 0;
                 Find<TextBox>(dlg, "textBoxTriggerNumber").Text = "300";
+                Find<TextBox>(dlg, "textBoxStreamUrl").Text = "http://cam/c";
                 Find<Button>(dlg, "buttonAdd").PerformClick();
-                Find<ListView>(dlg, "listViewActions").Items[0].Selected = true;
+                ListView shown = Find<ListView>(dlg, "listViewActions");
+                shown.Items[0].Selected = true;
                 Find<Button>(dlg, "buttonRemove").PerformClick();
+                Assert.Equal(new[] { "300" }, shown.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
                 Find<Button>(dlg, "buttonCancel").PerformClick();
             });
             Assert.Equal("/tmp/snaps", Saved("snapshotPath"));
