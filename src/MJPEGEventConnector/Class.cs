@@ -60,7 +60,7 @@ namespace MJPEGEventConnector
         {
             log.Debug("");
 
-            string language = TfUtils.GetSetting("language");
+            string language = TfUtils.GetSetting(TfDefines.REG_KEY_LANGUAGE);
             log.Debug(language);
 
             if (!string.IsNullOrWhiteSpace(language))

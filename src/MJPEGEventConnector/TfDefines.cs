@@ -20,8 +20,7 @@ namespace MJPEGEventConnector
         public static readonly string REGISTRY_KEY_ACTION_TRIGGER = "actionTrigger";
 
         /// <summary>
-        /// The Class constructor passes this same name to TfUtils.GetSetting as a literal, so a
-        /// rename must change both.
+        /// The Class constructor reads the language code under this name.
         /// </summary>
         public const string REG_KEY_LANGUAGE = "language";
     }
