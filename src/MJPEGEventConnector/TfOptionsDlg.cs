@@ -234,8 +234,7 @@ namespace MJPEGEventConnector
         // The browser starts at the current text. The result is kept only on OK with a non-blank
         // path.
         fbd.SelectedPath = textBoxScreenshotPath.Text;
-        DialogResult res = fbd.ShowDialog();
-        if (res == DialogResult.OK)
+        if (fbd.ShowDialog() == DialogResult.OK)
         {
           if (!string.IsNullOrWhiteSpace(fbd.SelectedPath))
           {
@@ -263,8 +262,7 @@ namespace MJPEGEventConnector
       if (listViewActions.SelectedIndices.Count > 0)
       {
         // MultiSelect is off, so at most one row is selected.
-        int index = (int) listViewActions.SelectedIndices[0];
-        var item = listViewActions.Items[index];
+        var item = listViewActions.Items[listViewActions.SelectedIndices[0]];
         textBoxTriggerNumber.Text = item.SubItems[1].Text;
         textBoxStreamUrl.Text = item.SubItems[2].Text;
         // The stored id doubles as the combo index: "1" selects the answer option.
@@ -281,10 +279,9 @@ namespace MJPEGEventConnector
         string number = textBoxTriggerNumber.Text.Replace(" ", "");
         string url = textBoxStreamUrl.Text.Replace(" ", "");
 
-        Tuple<string, string, string> dictEntry;
         // The duplicate check uses the number after spaces are stripped, so "12 3" and "123" count
         // as the same number.
-        if (Class._actionList.TryGetValue(number, out dictEntry))
+        if (Class._actionList.ContainsKey(number))
         {
           MessageBox.Show("Nummer bereits vergeben", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
           return;
@@ -306,7 +303,7 @@ namespace MJPEGEventConnector
     {
       if (listViewActions.SelectedIndices.Count > 0)
       {
-        ListViewItem item = (ListViewItem)listViewActions.Items[listViewActions.SelectedIndices[0]];
+        ListViewItem item = listViewActions.Items[listViewActions.SelectedIndices[0]];
         // The key is the number as shown in the row, which buttonAdd_Click stored without spaces.
         Class._actionList.Remove(item.SubItems[1].Text);
         listViewActions.Items.RemoveAt(listViewActions.SelectedIndices[0]);
